@@ -23,10 +23,10 @@ namespace ConsoleApp8
             try
             {
 
-                using (StreamReader writer = new StreamReader("6d 61 72 69 61.txt"))
+                using (StreamReader reader = new StreamReader("6d 61 72 69 61.txt"))
                 {
                     string line;
-                    while ((line = writer.ReadLine()) != null)
+                    while ((line = reader.ReadLine()) != null)
                     {
                         // Only lines whose first character is "!" are taken. An empty line gives
                         // -1 and is skipped.
