@@ -43,12 +43,12 @@ namespace ConsoleApp8
                 }
 
                 path.ToArray();
-                foreach (string abc in path)
+                foreach (string entry in path)
                 {
 
                     // The first entry that fails to start jumps to a catch, and later entries are
                     // not started.
-                    Process.Start(abc);
+                    Process.Start(entry);
                 }
 
             }
