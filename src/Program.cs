@@ -42,7 +42,6 @@ namespace ConsoleApp8
                     }
                 }
 
-                path.ToArray();
                 foreach (string entry in path)
                 {
 
